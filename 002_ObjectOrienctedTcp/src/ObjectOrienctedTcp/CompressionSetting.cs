@@ -1,0 +1,10 @@
+using System;
+
+namespace ObjectOrienctedTcp
+{
+    [Serializable]
+    class CompressionSetting
+    {
+        public bool UseCompression;
+    }
+}
