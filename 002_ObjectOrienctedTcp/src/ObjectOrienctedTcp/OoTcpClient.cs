@@ -107,7 +107,7 @@ namespace ObjectOrienctedTcp
         /// <summary>
         /// If the client is still connected
         /// </summary>
-        public bool Connected => _tcpClient.Connected;
+        public bool Connected => _tcpClient != null && _tcpClient.Connected;
 
         /// <summary>
         /// Object Received Event
@@ -228,7 +228,10 @@ namespace ObjectOrienctedTcp
             _stream = _tcpClient.GetStream();
             _readerThread = Task.Factory.StartNew(Reader);
 
-            SendCompressionSetting(_useCompression);
+            // The other side starts out compressed, so the setting travels compressed and then takes effect
+            bool useCompression = _useCompression;
+            _useCompression = true;
+            Compression = useCompression;
         }
 
         /// <summary>
@@ -512,9 +515,9 @@ namespace ObjectOrienctedTcp
         {
             _running = false;
             _stream?.Close();
-            _tcpClient.Close();
+            _tcpClient?.Close();
 
-            _readerThread.Wait(2000);
+            _readerThread?.Wait(2000);
 
             _readerThread = null;
             _tcpClient = null;

@@ -242,6 +242,7 @@ namespace ObjectOrienctedTcp
             {
                 CloseClients();
                 Stop();
+                _listenerThread?.Wait(2000);
                 _listenerThread?.Dispose();
             }
             _disposed = true;

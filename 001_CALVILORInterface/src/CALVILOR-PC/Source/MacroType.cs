@@ -1,0 +1,18 @@
+namespace BRADEVAN
+{
+    public enum MacroType
+    {
+        KeyPress,
+        KeyDown,
+        KeyUp,
+        TypeString,
+        ModifiedKeyStroke,
+        MouseClick,
+        MouseDoubleClick,
+        MouseRightClick,
+        RunCommand,
+        Sleep,
+        GoToPage,
+        Plugin
+    }
+}
