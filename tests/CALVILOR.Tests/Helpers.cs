@@ -18,6 +18,14 @@ namespace CALVILOR.Tests
 {
     static class Helpers
     {
+        static readonly List<OoTcpClient> Opened = new List<OoTcpClient>();
+
+        static Helpers()
+        {
+            // Each connection holds a pool thread in its reader
+            ThreadPool.SetMinThreads(64, 64);
+        }
+
         /// <summary>
         /// A port that nothing on this machine listens on.
         /// </summary>
@@ -50,12 +58,22 @@ namespace CALVILOR.Tests
         public static OoTcpClient Connect(int port, OoTcpClient client = null)
         {
             client = client ?? new OoTcpClient();
+            Opened.Add(client);
             Wait(() =>
             {
                 client.Connect("127.0.0.1", port);
                 return client.Connected;
             });
             return client;
+        }
+
+        public static void CloseOpened()
+        {
+            foreach (var client in Opened.Where(c => c.Connected))
+            {
+                client.Close();
+            }
+            Opened.Clear();
         }
 
         public static T Get<T>(object obj, string field)

@@ -27,6 +27,7 @@ namespace CALVILOR.Tests
         public void Dispose()
         {
             _server.Dispose();
+            CloseOpened();
         }
 
         static ConcurrentQueue<object> Received(OoTcpClient client)

@@ -182,7 +182,14 @@ namespace ObjectOrienctedTcp
             _tcpClient = client;
             _running = true;
             _stream = _tcpClient.GetStream();
-            _readerThread = Task.Factory.StartNew(Reader);
+        }
+
+        /// <summary>
+        /// Starts receiving on a client that the server accepted, once its events are attached.
+        /// </summary>
+        internal void StartReading()
+        {
+            _readerThread = Task.Factory.StartNew(Reader, new byte[_tcpClient.ReceiveBufferSize]);
         }
 
 
@@ -226,7 +233,7 @@ namespace ObjectOrienctedTcp
             ConnectionConnected?.Invoke(this, EventArgs.Empty);
 
             _stream = _tcpClient.GetStream();
-            _readerThread = Task.Factory.StartNew(Reader);
+            _readerThread = Task.Factory.StartNew(Reader, new byte[_tcpClient.ReceiveBufferSize]);
 
             // The other side starts out compressed, so the setting travels compressed and then takes effect
             bool useCompression = _useCompression;
@@ -237,9 +244,10 @@ namespace ObjectOrienctedTcp
         /// <summary>
         /// Reader function that runs the receiving.
         /// </summary>
-        void Reader()
+        /// <param name="state">The receive buffer, made before a Close can come.</param>
+        void Reader(object state)
         {
-            byte[] buffer = new byte[_tcpClient.ReceiveBufferSize];
+            byte[] buffer = (byte[])state;
 
             while (_running)
             {

@@ -176,6 +176,8 @@ namespace ObjectOrienctedTcp
                 Clients.Add(c);
                 // Throw Event
                 ClientConnected?.Invoke(this, new ClientArgs(c));
+                // Receive only now, so that no object arrives before the events above are attached
+                c.StartReading();
             }
 
             //When the server is no longer running stop the listener.
@@ -242,7 +244,8 @@ namespace ObjectOrienctedTcp
             {
                 CloseClients();
                 Stop();
-                _listenerThread?.Wait(2000);
+                // A task may only be disposed once it has ended
+                ((IAsyncResult)_listenerThread)?.AsyncWaitHandle.WaitOne(2000);
                 _listenerThread?.Dispose();
             }
             _disposed = true;
