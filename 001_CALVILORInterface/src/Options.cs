@@ -561,7 +561,7 @@ namespace BRADEVAN
                 {
                     name = "Copy Of " + _copiedPage.PageName;
                 }
-                app.Pages.Add(_copiedPage.Copy(app.Pages.Count + 2, name));
+                app.Pages.Add(_copiedPage.Copy(app.Pages.Count + 1, name));
                 RefreshPages();
             }
         }

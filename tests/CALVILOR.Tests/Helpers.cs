@@ -81,24 +81,28 @@ namespace CALVILOR.Tests
             return (T)obj.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
         }
 
-        public static void Call(object obj, string method, EventArgs args = null)
+        /// <summary>
+        /// Calls a private method; an event handler gets the sender and arguments.
+        /// </summary>
+        public static void Call(object obj, string method, object sender = null, EventArgs args = null)
         {
-            obj.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, new object[] { obj, args ?? EventArgs.Empty });
+            var info = obj.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic);
+            info.Invoke(obj, info.GetParameters().Length == 0 ? null : new[] { sender ?? obj, args ?? EventArgs.Empty });
         }
 
         /// <summary>
         /// Runs the action on the next form of that type that opens, such as a dialog or message box, while the test waits in it.
         /// </summary>
-        public static List<string> OnForm(string typeName, Action<Form> action, int times = 1)
+        public static List<Form> OnForm(string typeName, Action<Form> action, int times = 1)
         {
-            var seen = new List<string>();
+            var seen = new List<Form>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == typeName && f.Visible);
-                if (form != null && !seen.Contains(form.GetHashCode().ToString()))
+                if (form != null && !seen.Contains(form))
                 {
-                    seen.Add(form.GetHashCode().ToString());
+                    seen.Add(form);
                     if (seen.Count == times)
                     {
                         timer.Stop();
@@ -110,9 +114,9 @@ namespace CALVILOR.Tests
             return seen;
         }
 
-        public static void Answer(DialogResult result, int times = 1)
+        public static List<Form> Answer(DialogResult result, int times = 1)
         {
-            OnForm("MessageBoxForm", f => f.DialogResult = result, times);
+            return OnForm("MessageBoxForm", f => f.DialogResult = result, times);
         }
     }
 }
