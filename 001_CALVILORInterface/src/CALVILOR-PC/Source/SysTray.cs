@@ -49,14 +49,14 @@ namespace BRADEVAN
             if (args.Object is Device)
             {
                 // A device names itself when it connects
-                var name = ((Device)args.Object).Name;
-                var device = Devices.FirstOrDefault(d => d.Name == name);
+                var named = (Device)args.Object;
+                var device = Devices.FirstOrDefault(d => d.Name == named.Name);
                 if (device == null)
                 {
                     device = new PairedDevice();
-                    device.Name = name;
-                    device.Width = ((Device)args.Object).Width;
-                    device.Height = ((Device)args.Object).Height;
+                    device.Name = named.Name;
+                    device.Width = named.Width;
+                    device.Height = named.Height;
                     device.Apps = new List<FullApp>();
                     Devices.Add(device);
                     BeginInvoke((Action)(() => ShowOptions(device)));
