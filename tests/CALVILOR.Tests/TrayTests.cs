@@ -25,7 +25,7 @@ namespace CALVILOR.Tests
 
         protected string SettingsFile => Path.Combine(Folder, "CALVILOR", "Settings.dat");
 
-        protected SysTray Start(params PairedDevice[] devices)
+        protected void Start(params PairedDevice[] devices)
         {
             if (!File.Exists(SettingsFile))
             {
@@ -37,7 +37,6 @@ namespace CALVILOR.Tests
                 }
             }
             Program.SysTray = Tray = new SysTray();
-            return Tray;
         }
 
         protected void Stop()
