@@ -32,6 +32,8 @@ namespace OoTcpExample
             var done = new ManualResetEvent(false);
 
             var server = new OoTcpServer();
+            // Beside plain values, only the types named here are built from what arrives
+            server.KnownTypes.Add(typeof(Greeting));
             server.ObjectArrived += (sender, e) =>
             {
                 var arrived = (OoTcpServer.ObjectArgs)e;
@@ -41,6 +43,7 @@ namespace OoTcpExample
             server.Listen(port, IPAddress.Loopback);
 
             var client = new OoTcpClient();
+            client.KnownTypes.Add(typeof(Greeting));
             client.ObjectArrived += (sender, e) =>
             {
                 Console.WriteLine("Client received: " + ((OoTcpClient.ObjectArgs)e).Object);

@@ -20,6 +20,7 @@ namespace CalvilorDevice
             }
 
             var client = new OoTcpClient();
+            client.KnownTypes.AddRange(new[] { typeof(Device), typeof(Page), typeof(Tile) });
             client.ObjectArrived += (sender, e) => Show(((OoTcpClient.ObjectArgs)e).Object);
             client.ConnectionError += (sender, e) => Console.WriteLine("Connection error: " + ((ExceptionEventArgs)e).Exception.Message);
             client.ConnectionClosed += (sender, e) => Console.WriteLine("Connection closed");

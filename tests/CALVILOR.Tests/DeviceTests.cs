@@ -19,6 +19,7 @@ namespace CALVILOR.Tests
         OoTcpClient Pair(string name)
         {
             var device = new OoTcpClient();
+            device.KnownTypes.AddRange(new[] { typeof(Device), typeof(Page), typeof(Tile) });
             device.ObjectArrived += (s, e) => _received.Enqueue(((OoTcpClient.ObjectArgs)e).Object);
             Connect(Port, device);
             device.Send(new Device { Name = name, Width = 800, Height = 1280 });

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
@@ -33,10 +34,12 @@ internal static class Extensions
 
         formatter.Serialize(stream, item);
 
-        FileStream s = new FileStream(filePath, FileMode.Create, FileAccess.Write);
-        byte[] bytes = Compression.Compress(stream);
-        s.Write(bytes, 0, bytes.Length);
-        s.Close();
+        using (FileStream s = new FileStream(filePath, FileMode.Create, FileAccess.Write))
+        {
+            byte[] bytes = Compression.Compress(stream);
+            s.Write(bytes, 0, bytes.Length);
+            s.Close();
+        }
         stream.Close();
     }
 
@@ -80,14 +83,16 @@ internal static class Extensions
     /// Uncompress and deserialize in to object.
     /// </summary>
     /// <param name="item">The item.</param>
+    /// <param name="knownTypes">The types that may be built beside plain values, and lists and arrays of them.</param>
     /// <returns></returns>
-    public static object UncompressAndDeserialize(this byte[] item)
+    public static object UncompressAndDeserialize(this byte[] item, ICollection<Type> knownTypes)
     {
         MemoryStream memoryStream = new MemoryStream(item);
         MemoryStream uncompressedGzStream = new MemoryStream(Compression.Decompress(memoryStream));
         memoryStream.Close();
 
         BinaryFormatter formatter = new BinaryFormatter();
+        formatter.Binder = new KnownTypesBinder(knownTypes);
         return formatter.Deserialize(uncompressedGzStream);
     }
 
@@ -95,12 +100,14 @@ internal static class Extensions
     /// Uncompress and deserialize to object.
     /// </summary>
     /// <param name="stream">The stream.</param>
+    /// <param name="knownTypes">The types that may be built beside plain values, and lists and arrays of them.</param>
     /// <returns></returns>
-    public static object UncompressAndDeserialize(this Stream stream)
+    public static object UncompressAndDeserialize(this Stream stream, ICollection<Type> knownTypes)
     {
         MemoryStream uncompressedGzStream = new MemoryStream(Compression.Decompress(stream));
         stream.Close();
         BinaryFormatter formatter = new BinaryFormatter();
+        formatter.Binder = new KnownTypesBinder(knownTypes);
         object o = formatter.Deserialize(uncompressedGzStream);
         uncompressedGzStream.Close();
 
@@ -110,13 +117,16 @@ internal static class Extensions
     /// <summary>
     ///     Deserializes an object from a byte array.
     /// </summary>
+    /// <param name="item">The item.</param>
+    /// <param name="knownTypes">The types that may be built beside plain values, and lists and arrays of them.</param>
     /// <returns>
     ///     The deserialized object.
     /// </returns>
-    public static object Deserialize(this byte[] item)
+    public static object Deserialize(this byte[] item, ICollection<Type> knownTypes)
     {
         MemoryStream stream = new MemoryStream(item);
         BinaryFormatter formatter = new BinaryFormatter();
+        formatter.Binder = new KnownTypesBinder(knownTypes);
         return formatter.Deserialize(stream);
     }
 
@@ -124,10 +134,12 @@ internal static class Extensions
     /// Deserializes an item from a stream.
     /// </summary>
     /// <param name="stream">The stream.</param>
+    /// <param name="knownTypes">The types that may be built beside plain values, and lists and arrays of them.</param>
     /// <returns></returns>
-    public static object Deserialize(this Stream stream)
+    public static object Deserialize(this Stream stream, ICollection<Type> knownTypes)
     {
         BinaryFormatter formatter = new BinaryFormatter();
+        formatter.Binder = new KnownTypesBinder(knownTypes);
         object o = formatter.Deserialize(stream);
         stream.Close();
 

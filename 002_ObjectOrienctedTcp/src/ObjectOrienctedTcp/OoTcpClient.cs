@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
 using System.Threading.Tasks;
@@ -77,6 +78,10 @@ namespace ObjectOrienctedTcp
         /// The port of the client if connected by the client.
         /// </summary>
         public int Port { get; private set; }
+        /// <summary>
+        /// The types that may come from the other side, beside plain values, and lists and arrays of them.
+        /// </summary>
+        public List<Type> KnownTypes { get; set; } = new List<Type>();
 
         /// <summary>
         /// Whether to use compression to send / receive objects
@@ -102,7 +107,7 @@ namespace ObjectOrienctedTcp
         /// <summary>
         /// The number of bytes currently available for defragmentation
         /// </summary>
-        public int ReceiveProgress => (int) _objectBuffer.Length;
+        public int ReceiveProgress => (int) (_objectBuffer?.Length ?? 0);
 
         /// <summary>
         /// If the client is still connected
@@ -224,13 +229,14 @@ namespace ObjectOrienctedTcp
             }
             catch (Exception e)
             {
+                // Release the socket of the failed attempt
+                _tcpClient.Close();
+                _tcpClient = null;
                 ConnectionError?.Invoke(this, new ExceptionEventArgs(e));
                 return;
             }
 
             _running = true;
-
-            ConnectionConnected?.Invoke(this, EventArgs.Empty);
 
             _stream = _tcpClient.GetStream();
             _readerThread = Task.Factory.StartNew(Reader, new byte[_tcpClient.ReceiveBufferSize]);
@@ -239,6 +245,9 @@ namespace ObjectOrienctedTcp
             bool useCompression = _useCompression;
             _useCompression = true;
             Compression = useCompression;
+
+            // Only now may a handler send: the stream is open and the setting has gone
+            ConnectionConnected?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -248,14 +257,17 @@ namespace ObjectOrienctedTcp
         void Reader(object state)
         {
             byte[] buffer = (byte[])state;
+            int kept = 0; // The bytes of a size that a read ended in, kept at the start of the buffer
 
             while (_running)
             {
                 try
                 {
-                    int read = _stream.Read(buffer, 0, buffer.Length);
+                    int read = _stream.Read(buffer, kept, buffer.Length - kept);
                     // Disconnect event
                     if (read == 0) { break; }
+                    read += kept;
+                    kept = 0;
 
 
                     if (_objectBuffer == null) // Check to see if we are receiving an object
@@ -270,6 +282,14 @@ namespace ObjectOrienctedTcp
 
                         while (true)
                         {
+                            if (remaining < 4)
+                            {
+                                // Only part of the next size has come: keep it for the next read
+                                Buffer.BlockCopy(buffer, index, buffer, 0, remaining);
+                                kept = remaining;
+                                break;
+                            }
+
                             byte[] sizebytes = new byte[4];
 
                             Buffer.BlockCopy(buffer, index, sizebytes, 0, 4);
@@ -282,9 +302,9 @@ namespace ObjectOrienctedTcp
                                 _objectBuffer.Write(buffer, index + 4, size);
 
                                 object o = _useCompression
-                    ? _objectBuffer.ToArray().UncompressAndDeserialize()
+                    ? _objectBuffer.ToArray().UncompressAndDeserialize(KnownTypes)
                     : _objectBuffer.ToArray()
-                        .Deserialize();
+                        .Deserialize(KnownTypes);
 
                                 _objectBuffer = null;
 
@@ -305,9 +325,9 @@ namespace ObjectOrienctedTcp
                                 _objectBuffer.Write(buffer, index + 4, size);
 
                                 object o = _useCompression
-                                    ? _objectBuffer.ToArray().UncompressAndDeserialize()
+                                    ? _objectBuffer.ToArray().UncompressAndDeserialize(KnownTypes)
                                     : _objectBuffer.ToArray()
-                                        .Deserialize();
+                                        .Deserialize(KnownTypes);
 
                                 _objectBuffer = null;
 
@@ -352,8 +372,8 @@ namespace ObjectOrienctedTcp
 
                             _objectBuffer.Write(buffer, 0, offset);
 
-                            object o = _useCompression ? _objectBuffer.ToArray().UncompressAndDeserialize()
-                    : _objectBuffer.ToArray().Deserialize();
+                            object o = _useCompression ? _objectBuffer.ToArray().UncompressAndDeserialize(KnownTypes)
+                    : _objectBuffer.ToArray().Deserialize(KnownTypes);
 
                             if (o is CompressionSetting)
                             {
@@ -368,6 +388,15 @@ namespace ObjectOrienctedTcp
                             int remaining = read - offset;
                             while (true)
                             {
+                                if (remaining < 4)
+                                {
+                                    // Only part of the next size has come: keep it for the next read
+                                    Buffer.BlockCopy(buffer, index, buffer, 0, remaining);
+                                    kept = remaining;
+                                    _objectBuffer = null;
+                                    break;
+                                }
+
                                 byte[] sizebytes = new byte[4];
 
                                 Buffer.BlockCopy(buffer, index, sizebytes, 0, 4);
@@ -380,9 +409,9 @@ namespace ObjectOrienctedTcp
                                     _objectBuffer.Write(buffer, index + 4, size);
 
                                     o = _useCompression
-                        ? _objectBuffer.ToArray().UncompressAndDeserialize()
+                        ? _objectBuffer.ToArray().UncompressAndDeserialize(KnownTypes)
                         : _objectBuffer.ToArray()
-                            .Deserialize();
+                            .Deserialize(KnownTypes);
 
                                     _objectBuffer = null;
 
@@ -403,9 +432,9 @@ namespace ObjectOrienctedTcp
                                     _objectBuffer.Write(buffer, index + 4, size);
 
                                     o = _useCompression
-                                        ? _objectBuffer.ToArray().UncompressAndDeserialize()
+                                        ? _objectBuffer.ToArray().UncompressAndDeserialize(KnownTypes)
                                         : _objectBuffer.ToArray()
-                                            .Deserialize();
+                                            .Deserialize(KnownTypes);
 
                                     _objectBuffer = null;
 
@@ -436,9 +465,9 @@ namespace ObjectOrienctedTcp
                             _objectBuffer.Write(buffer, 0, read);
 
                             object o = _useCompression
-                    ? _objectBuffer.ToArray().UncompressAndDeserialize()
+                    ? _objectBuffer.ToArray().UncompressAndDeserialize(KnownTypes)
                     : _objectBuffer.ToArray()
-                        .Deserialize();
+                        .Deserialize(KnownTypes);
 
                             if (o is CompressionSetting)
                             {
@@ -456,12 +485,20 @@ namespace ObjectOrienctedTcp
                 }
                 catch(Exception e)
                 {
-                    ConnectionError?.Invoke(this, new ExceptionEventArgs(e));
+                    // A read that Close ends is no error
+                    if (_running)
+                    {
+                        ConnectionError?.Invoke(this, new ExceptionEventArgs(e));
+                    }
                     break;
                 }
             }
 
-            Close();
+            // The other side closed or the connection failed; after Close, this side is closed already
+            if (_running)
+            {
+                Close();
+            }
         }
 
         /// <summary>
@@ -494,15 +531,21 @@ namespace ObjectOrienctedTcp
 
             Sending = true;
 
-            byte[] bytes = _useCompression ? obj.SerializeAndCompress() : obj.Serialize();
+            try
+            {
+                byte[] bytes = _useCompression ? obj.SerializeAndCompress() : obj.Serialize();
 
-            byte[] size = BitConverter.GetBytes(bytes.Length);
+                byte[] size = BitConverter.GetBytes(bytes.Length);
 
-            _stream.Write(size, 0, size.Length);
-            _stream.Write(bytes, 0, bytes.Length);
-            _stream.Flush();
-
-            Sending = false;
+                _stream.Write(size, 0, size.Length);
+                _stream.Write(bytes, 0, bytes.Length);
+                _stream.Flush();
+            }
+            finally
+            {
+                // A failed write ends the send too
+                Sending = false;
+            }
 
             ObjectSent?.Invoke(this, EventArgs.Empty);
         }
@@ -525,7 +568,11 @@ namespace ObjectOrienctedTcp
             _stream?.Close();
             _tcpClient?.Close();
 
-            _readerThread?.Wait(2000);
+            // The reader closes this side itself when the other side closes, and cannot wait for its own end
+            if (Task.CurrentId != _readerThread?.Id)
+            {
+                _readerThread?.Wait(2000);
+            }
 
             _readerThread = null;
             _tcpClient = null;

@@ -16,9 +16,14 @@ namespace ObjectOrienctedTcp
 
         #region Variables
         /// <summary>
-        /// A list of the connected clients
+        /// A list of the connected clients; clients come and go on other threads, so lock it to read it
         /// </summary>
         public List<OoTcpClient> Clients = new List<OoTcpClient>();
+
+        /// <summary>
+        /// The types that may come from the clients, beside plain values, and lists and arrays of them.
+        /// </summary>
+        public List<Type> KnownTypes = new List<Type>();
 
         /// <summary>
         /// The listener object object
@@ -29,6 +34,11 @@ namespace ObjectOrienctedTcp
         /// The listen thread
         /// </summary>
         Task _listenerThread;
+
+        /// <summary>
+        /// Whether the server listens, so that it stops once
+        /// </summary>
+        bool _listening;
         #endregion
 
         #region Events
@@ -118,6 +128,7 @@ namespace ObjectOrienctedTcp
         public void Listen(int port, IPAddress ipAddress = null)
         {
             _listener = ipAddress == null ? new TcpListener(IPAddress.Any, port) : new TcpListener(ipAddress, port);
+            _listening = true;
 
             _listenerThread = new Task(Listener);
             _listenerThread.Start();
@@ -145,13 +156,17 @@ namespace ObjectOrienctedTcp
 
                 // Create OoTcpClient
                 OoTcpClient c = new OoTcpClient(client);
+                c.KnownTypes = KnownTypes;
                 // Attach close event
                 c.ConnectionClosed += (sender, args) =>
                 {
                     var temp = ((OoTcpClient)sender);
-                    if (Clients.Any(i => i == temp))
+                    lock (Clients)
                     {
-                        Clients.Remove(temp);
+                        if (Clients.Any(i => i == temp))
+                        {
+                            Clients.Remove(temp);
+                        }
                     }
                     ClientDisconnected?.Invoke(this, new ClientArgs(temp));
                 };
@@ -159,9 +174,12 @@ namespace ObjectOrienctedTcp
                 c.ConnectionError += (sender, args) =>
                 {
                     var temp = ((OoTcpClient)sender);
-                    if (Clients.Any(i => i == temp))
+                    lock (Clients)
                     {
-                        Clients.Remove(temp);
+                        if (Clients.Any(i => i == temp))
+                        {
+                            Clients.Remove(temp);
+                        }
                     }
                     ClientDisconnected?.Invoke(this, new ClientArgs(temp));
                 };
@@ -173,7 +191,10 @@ namespace ObjectOrienctedTcp
                 };
 
                 // Add client to the client list
-                Clients.Add(c);
+                lock (Clients)
+                {
+                    Clients.Add(c);
+                }
                 // Throw Event
                 ClientConnected?.Invoke(this, new ClientArgs(c));
                 // Receive only now, so that no object arrives before the events above are attached
@@ -189,8 +210,27 @@ namespace ObjectOrienctedTcp
         /// </summary>
         public void Stop()
         {
+            if (!_listening)
+            {
+                return;
+            }
+            _listening = false;
             _listener.Stop();
             ListenerStopped?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The clients at this moment, taken under the list's lock
+        /// </summary>
+        OoTcpClient[] ClientsNow
+        {
+            get
+            {
+                lock (Clients)
+                {
+                    return Clients.ToArray();
+                }
+            }
         }
 
         /// <summary>
@@ -198,7 +238,7 @@ namespace ObjectOrienctedTcp
         /// </summary>
         public void CloseClients()
         {
-            foreach (OoTcpClient client in Clients.ToArray())
+            foreach (OoTcpClient client in ClientsNow)
             {
                 client.Close();
             }
@@ -215,7 +255,7 @@ namespace ObjectOrienctedTcp
             {
                 throw new Exception("Object Not Serializable");
             }
-            foreach (var client in Clients)
+            foreach (var client in ClientsNow)
             {
                 client.Send(obj);
             }

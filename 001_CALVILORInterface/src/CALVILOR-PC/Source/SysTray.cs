@@ -40,6 +40,7 @@ namespace BRADEVAN
             LoadSettings();
             var port = AppOptions.FirstOrDefault(ao => ao.Name == "ListenPort");
             Listener.ObjectArrived += Listener_ObjectArrived;
+            Listener.KnownTypes.AddRange(new[] { typeof(Device), typeof(Page), typeof(Tile) });
             Listener.Listen(port == null ? 43219 : (int)port.Value);
         }
 
@@ -98,7 +99,12 @@ namespace BRADEVAN
         {
             _options = null;
             SaveSettings();
-            foreach (var client in Listener.Clients.Where(c => c.Tag != null))
+            OoTcpClient[] clients;
+            lock (Listener.Clients)
+            {
+                clients = Listener.Clients.Where(c => c.Tag != null).ToArray();
+            }
+            foreach (var client in clients)
             {
                 client.Send(((PairedDevice)client.Tag).GetDevice());
             }
