@@ -123,6 +123,7 @@ namespace BRADEVAN
 
         private void RefreshApplcations(PairedDevice device)
         {
+            var oldApp = (FullApp)Application.SelectedItem;
             Application.Items.Clear();
             if (device.Apps.Count == 0)
             {
@@ -136,13 +137,18 @@ namespace BRADEVAN
             {
                 Application.Items.Add(app);
             }
+            if (device.Apps.Contains(oldApp))
+            {
+                Application.SelectedItem = oldApp;
+            }
         }
 
         private void GridHeight_Leave(object sender, EventArgs e)
         {
             var device = (PairedDevice)Devices.SelectedItem;
             int height;
-            if (int.TryParse(GridHeight.Text, out height) == false)
+            if (int.TryParse(GridHeight.Text, out height) == false
+                || height < 0)
             {
                 MessageBox.Show("Error: Invalid Grid Height");
                 GridHeight.Focus();
@@ -165,7 +171,8 @@ namespace BRADEVAN
         {
             var device = (PairedDevice)Devices.SelectedItem;
             int width;
-            if (int.TryParse(GridWidth.Text, out width) == false)
+            if (int.TryParse(GridWidth.Text, out width) == false
+                || width < 0)
             {
                 MessageBox.Show("Error: Invalid Grid Width");
                 GridWidth.Focus();
@@ -342,6 +349,7 @@ namespace BRADEVAN
                 {
                     ((FullPage)Pages.SelectedItem).Tiles.Add(tile);
                 }
+                editTile.Dispose();
 
                 RefreshGrid();
             }
@@ -475,6 +483,8 @@ namespace BRADEVAN
             {
                 device.Apps.Remove(app);
                 RefreshApplcations(device);
+                // Show another application's pages, not the removed one's
+                Application.SelectedIndex = 0;
             }
         }
 
@@ -573,6 +583,17 @@ namespace BRADEVAN
             {
                 Program.SysTray.Devices.Remove(device);
                 RefreshDevices();
+                // The removed device's grid, applications and pages go with it: show the next device, or none
+                KeyboardLayout.Controls.Clear();
+                Application.Items.Clear();
+                Pages.Items.Clear();
+                GridHeight.Enabled = false;
+                GridWidth.Enabled = false;
+                Orientation.Enabled = false;
+                if (Devices.Items.Count > 0)
+                {
+                    Devices.SelectedIndex = 0;
+                }
             }
         }
     }

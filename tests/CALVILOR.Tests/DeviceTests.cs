@@ -137,6 +137,8 @@ namespace CALVILOR.Tests
             var folder = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Plugins");
             Directory.CreateDirectory(folder);
             File.Copy(typeof(RecordingPlugin).Assembly.Location, Path.Combine(folder, "Recording.dll"), true);
+            // A native helper beside the plugins is passed over
+            File.WriteAllText(Path.Combine(folder, "Helper.dll"), "not an assembly");
             Start(Phone());
 
             Program.LoadPlugins();

@@ -103,6 +103,9 @@ namespace CALVILOR.Tests
             Answer(DialogResult.Yes);
             C<Button>("RemoveDevice").PerformClick();
             Assert.Empty(Tray.Devices);
+            // Its grid and settings go with it
+            Assert.Empty(C<TableLayoutPanel>("KeyboardLayout").Controls);
+            Assert.False(C<TextBox>("GridHeight").Enabled);
         }
 
         [Fact]
@@ -117,6 +120,7 @@ namespace CALVILOR.Tests
             C<Button>("AddApp").PerformClick();
             var apps = C<ComboBox>("Application");
             Assert.Equal(new[] { "Default", "notepad" }, apps.Items.Cast<FullApp>().Select(a => a.ProcessName));
+            Assert.Same(App, apps.SelectedItem);
             Assert.Equal("Notes", _device.Apps.Last().ProcessTitle);
 
             apps.SelectedIndex = 0;
@@ -129,6 +133,8 @@ namespace CALVILOR.Tests
             Answer(DialogResult.Yes);
             C<Button>("DeleteApp").PerformClick();
             Assert.Same(App, _device.Apps.Single());
+            Assert.Same(App, apps.SelectedItem);
+            Assert.Equal(App.Pages, C<ComboBox>("Pages").Items.Cast<FullPage>());
         }
 
         [Fact]

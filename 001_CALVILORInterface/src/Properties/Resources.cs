@@ -10,7 +10,16 @@ namespace BRADEVAN.Properties
     {
         internal static Icon CALVILOR => new Icon(Resource("CALVILOR.ico"));
 
-        internal static string KeyCodes => new StreamReader(Resource("KeyCodes.txt")).ReadToEnd();
+        internal static string KeyCodes
+        {
+            get
+            {
+                using (var reader = new StreamReader(Resource("KeyCodes.txt")))
+                {
+                    return reader.ReadToEnd();
+                }
+            }
+        }
 
         private static Stream Resource(string name)
         {

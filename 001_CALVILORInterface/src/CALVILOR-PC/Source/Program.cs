@@ -35,7 +35,22 @@ namespace BRADEVAN
 
             foreach (var file in Directory.GetFiles(folder, "*.dll"))
             {
-                foreach (var type in Assembly.LoadFrom(file).GetTypes()
+                Type[] types;
+                try
+                {
+                    types = Assembly.LoadFrom(file).GetTypes();
+                }
+                catch (BadImageFormatException)
+                {
+                    // A native helper, not a plugin
+                    continue;
+                }
+                catch (ReflectionTypeLoadException e)
+                {
+                    // Keep the types that load
+                    types = e.Types.Where(t => t != null).ToArray();
+                }
+                foreach (var type in types
                     .Where(t => typeof(IPlugin).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract))
                 {
                     Plugins.Add((IPlugin)Activator.CreateInstance(type));

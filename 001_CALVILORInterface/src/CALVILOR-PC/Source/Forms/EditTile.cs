@@ -79,6 +79,7 @@ namespace BRADEVAN.Forms
             {
                 Actions.Items.Add(form.Output);
             }
+            form.Dispose();
         }
 
         private void RemoveMacro_Click(object sender, EventArgs e)
