@@ -32,7 +32,7 @@ namespace BRADEVAN
             this.OptionsTable = new System.Windows.Forms.TableLayoutPanel();
             this.RemoveDevice = new System.Windows.Forms.Button();
             this.TileSize = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.TileSizeLabel = new System.Windows.Forms.Label();
             this.PastePage = new System.Windows.Forms.Button();
             this.CopyPage = new System.Windows.Forms.Button();
             this.RenamePage = new System.Windows.Forms.Button();
@@ -41,9 +41,9 @@ namespace BRADEVAN
             this.DeletePage = new System.Windows.Forms.Button();
             this.AddPage = new System.Windows.Forms.Button();
             this.Pages = new System.Windows.Forms.ComboBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.PagesLabel = new System.Windows.Forms.Label();
             this.DeleteApp = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this.BackgroundColourLabel = new System.Windows.Forms.Label();
             this.AddApp = new System.Windows.Forms.Button();
             this.GridWidth = new System.Windows.Forms.TextBox();
             this.GridWidthLabel = new System.Windows.Forms.Label();
@@ -87,7 +87,7 @@ namespace BRADEVAN
             this.OptionsTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.OptionsTable.Controls.Add(this.RemoveDevice, 0, 4);
             this.OptionsTable.Controls.Add(this.TileSize, 1, 9);
-            this.OptionsTable.Controls.Add(this.label3, 0, 9);
+            this.OptionsTable.Controls.Add(this.TileSizeLabel, 0, 9);
             this.OptionsTable.Controls.Add(this.PastePage, 1, 19);
             this.OptionsTable.Controls.Add(this.CopyPage, 0, 19);
             this.OptionsTable.Controls.Add(this.RenamePage, 0, 20);
@@ -96,9 +96,9 @@ namespace BRADEVAN
             this.OptionsTable.Controls.Add(this.DeletePage, 1, 17);
             this.OptionsTable.Controls.Add(this.AddPage, 0, 17);
             this.OptionsTable.Controls.Add(this.Pages, 0, 16);
-            this.OptionsTable.Controls.Add(this.label2, 0, 15);
+            this.OptionsTable.Controls.Add(this.PagesLabel, 0, 15);
             this.OptionsTable.Controls.Add(this.DeleteApp, 1, 14);
-            this.OptionsTable.Controls.Add(this.label1, 0, 5);
+            this.OptionsTable.Controls.Add(this.BackgroundColourLabel, 0, 5);
             this.OptionsTable.Controls.Add(this.AddApp, 0, 14);
             this.OptionsTable.Controls.Add(this.GridWidth, 1, 8);
             this.OptionsTable.Controls.Add(this.GridWidthLabel, 1, 7);
@@ -169,17 +169,17 @@ namespace BRADEVAN
             this.TileSize.TabIndex = 32;
             this.TileSize.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label3
+            // TileSizeLabel
             // 
-            this.label3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label3.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.Location = new System.Drawing.Point(0, 240);
-            this.label3.Margin = new System.Windows.Forms.Padding(0);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(125, 20);
-            this.label3.TabIndex = 31;
-            this.label3.Text = "Tile Size:";
-            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.TileSizeLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TileSizeLabel.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TileSizeLabel.Location = new System.Drawing.Point(0, 240);
+            this.TileSizeLabel.Margin = new System.Windows.Forms.Padding(0);
+            this.TileSizeLabel.Name = "TileSizeLabel";
+            this.TileSizeLabel.Size = new System.Drawing.Size(125, 20);
+            this.TileSizeLabel.TabIndex = 31;
+            this.TileSizeLabel.Text = "Tile Size:";
+            this.TileSizeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // PastePage
             // 
@@ -280,18 +280,18 @@ namespace BRADEVAN
             this.Pages.TabIndex = 23;
             this.Pages.SelectedIndexChanged += new System.EventHandler(this.Pages_SelectedIndexChanged);
             // 
-            // label2
+            // PagesLabel
             // 
-            this.OptionsTable.SetColumnSpan(this.label2, 2);
-            this.label2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label2.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.Location = new System.Drawing.Point(0, 396);
-            this.label2.Margin = new System.Windows.Forms.Padding(0);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(250, 20);
-            this.label2.TabIndex = 22;
-            this.label2.Text = "Pages:";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.OptionsTable.SetColumnSpan(this.PagesLabel, 2);
+            this.PagesLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PagesLabel.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.PagesLabel.Location = new System.Drawing.Point(0, 396);
+            this.PagesLabel.Margin = new System.Windows.Forms.Padding(0);
+            this.PagesLabel.Name = "PagesLabel";
+            this.PagesLabel.Size = new System.Drawing.Size(250, 20);
+            this.PagesLabel.TabIndex = 22;
+            this.PagesLabel.Text = "Pages:";
+            this.PagesLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // DeleteApp
             // 
@@ -305,18 +305,18 @@ namespace BRADEVAN
             this.DeleteApp.UseVisualStyleBackColor = true;
             this.DeleteApp.Click += new System.EventHandler(this.DeleteApp_Click);
             // 
-            // label1
+            // BackgroundColourLabel
             // 
-            this.OptionsTable.SetColumnSpan(this.label1, 2);
-            this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label1.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(0, 136);
-            this.label1.Margin = new System.Windows.Forms.Padding(0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(250, 20);
-            this.label1.TabIndex = 19;
-            this.label1.Text = "Background Colour:";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.OptionsTable.SetColumnSpan(this.BackgroundColourLabel, 2);
+            this.BackgroundColourLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.BackgroundColourLabel.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BackgroundColourLabel.Location = new System.Drawing.Point(0, 136);
+            this.BackgroundColourLabel.Margin = new System.Windows.Forms.Padding(0);
+            this.BackgroundColourLabel.Name = "BackgroundColourLabel";
+            this.BackgroundColourLabel.Size = new System.Drawing.Size(250, 20);
+            this.BackgroundColourLabel.TabIndex = 19;
+            this.BackgroundColourLabel.Text = "Background Colour:";
+            this.BackgroundColourLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // AddApp
             // 
@@ -557,20 +557,20 @@ namespace BRADEVAN
         private System.Windows.Forms.TextBox GridHeight;
         private System.Windows.Forms.TableLayoutPanel KeyboardLayout;
         private System.Windows.Forms.Button AddApp;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label BackgroundColourLabel;
         private System.Windows.Forms.Panel BackgroundColour;
         private System.Windows.Forms.Button DeleteApp;
         private System.Windows.Forms.Button DeletePage;
         private System.Windows.Forms.Button AddPage;
         private System.Windows.Forms.ComboBox Pages;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label PagesLabel;
         private System.Windows.Forms.Button MovePageDown;
         private System.Windows.Forms.Button MovePageUp;
         private System.Windows.Forms.Button RenamePage;
         private System.Windows.Forms.Button PastePage;
         private System.Windows.Forms.Button CopyPage;
         private System.Windows.Forms.Label TileSize;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label TileSizeLabel;
         private System.Windows.Forms.Button RemoveDevice;
     }
 }

@@ -108,7 +108,7 @@ namespace BRADEVAN
             Orientation.SelectedIndex = Orientation.Items.IndexOf(device.Portrait ? "Portrait" : "Landscape");
             Orientation.SelectedValueChanged += Orientation_SelectedValueChanged;
 
-            RefreshApplcations(device);
+            RefreshApplications(device);
             GridHeight.Enabled = true;
             GridWidth.Enabled = true;
             Orientation.Enabled = true;
@@ -121,7 +121,7 @@ namespace BRADEVAN
             }
         }
 
-        private void RefreshApplcations(PairedDevice device)
+        private void RefreshApplications(PairedDevice device)
         {
             var oldApp = (FullApp)Application.SelectedItem;
             Application.Items.Clear();
@@ -358,12 +358,12 @@ namespace BRADEVAN
                 if (_tileRightClick == null)
                 {
                     _tileRightClick = new ContextMenu();
-                    var button_copy = new MenuItem("Copy", ButtonOnCopy);
-                    _tileRightClick.MenuItems.Add(button_copy);
-                    button_copy = new MenuItem("Paste", ButtonOnPaste);
-                    _tileRightClick.MenuItems.Add(button_copy);
-                    button_copy = new MenuItem("Delete", ButtonOnDelete);
-                    _tileRightClick.MenuItems.Add(button_copy);
+                    var menuItem = new MenuItem("Copy", ButtonOnCopy);
+                    _tileRightClick.MenuItems.Add(menuItem);
+                    menuItem = new MenuItem("Paste", ButtonOnPaste);
+                    _tileRightClick.MenuItems.Add(menuItem);
+                    menuItem = new MenuItem("Delete", ButtonOnDelete);
+                    _tileRightClick.MenuItems.Add(menuItem);
                 }
                 _tileRightClick.Show(button, mouseArgs.Location);
             }
@@ -372,8 +372,8 @@ namespace BRADEVAN
 
         private void ButtonOnCopy(object sender, EventArgs e)
         {
-            var control = (MenuItem)sender;
-            var contextMenu = (ContextMenu)control.Parent;
+            var menuItem = (MenuItem)sender;
+            var contextMenu = (ContextMenu)menuItem.Parent;
             var button = (Button)contextMenu.SourceControl;
 
             if (button.Tag == null)
@@ -389,8 +389,8 @@ namespace BRADEVAN
             {
                 return;
             }
-            var control = (MenuItem)sender;
-            var contextMenu = (ContextMenu)control.Parent;
+            var menuItem = (MenuItem)sender;
+            var contextMenu = (ContextMenu)menuItem.Parent;
             var button = (Button)contextMenu.SourceControl;
 
             FullTile oldTile = null;
@@ -431,8 +431,8 @@ namespace BRADEVAN
                 return;
             }
 
-            var control = (MenuItem)sender;
-            var contextMenu = (ContextMenu)control.Parent;
+            var menuItem = (MenuItem)sender;
+            var contextMenu = (ContextMenu)menuItem.Parent;
             var button = (Button)contextMenu.SourceControl;
 
 
@@ -454,7 +454,7 @@ namespace BRADEVAN
             var device = (PairedDevice)Devices.SelectedItem;
             var form = new AddApp(device);
             form.ShowDialog();
-            RefreshApplcations(device);
+            RefreshApplications(device);
         }
 
         private void BackgroundColour_Click(object sender, EventArgs e)
@@ -482,7 +482,7 @@ namespace BRADEVAN
             if (MessageBox.Show("Are you sure you want to remove this app?", "Confirm", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 device.Apps.Remove(app);
-                RefreshApplcations(device);
+                RefreshApplications(device);
                 // Show another application's pages, not the removed one's
                 Application.SelectedIndex = 0;
             }
