@@ -24,7 +24,7 @@ namespace BRADEVAN
         
         System.ComponentModel.IContainer components;
         private TableLayoutPanel tableLayoutPanel1;
-        private Label DeviceLabel;
+        private Label ActionTypeLabel;
         private Label ScreenYLabel;
         private Label ScreenXLabel;
         private Label KeyLabel;
@@ -151,9 +151,7 @@ namespace BRADEVAN
             Output = new MacroItem();
 
             Output.Type = (MacroType)Enum.Parse(typeof(MacroType), ActionType.SelectedItem.ToString());
-            MacroType cur = (MacroType)Enum.Parse(typeof(MacroType), ActionType.SelectedItem.ToString());
-
-            switch (cur)
+            switch (Output.Type)
             {
                 case MacroType.KeyPress:
                 case MacroType.KeyDown:
@@ -448,7 +446,7 @@ namespace BRADEVAN
             this.KeyLabel = new System.Windows.Forms.Label();
             this.ModifierLabel = new System.Windows.Forms.Label();
             this.ActionType = new System.Windows.Forms.ComboBox();
-            this.DeviceLabel = new System.Windows.Forms.Label();
+            this.ActionTypeLabel = new System.Windows.Forms.Label();
             this.MainDesktop = new System.Windows.Forms.CheckBox();
             this.PluginVariableLabel = new System.Windows.Forms.Label();
             this.PluginVariable = new System.Windows.Forms.TextBox();
@@ -486,7 +484,7 @@ namespace BRADEVAN
             this.tableLayoutPanel1.Controls.Add(this.KeyLabel, 1, 2);
             this.tableLayoutPanel1.Controls.Add(this.ModifierLabel, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.ActionType, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.DeviceLabel, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.ActionTypeLabel, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.MainDesktop, 0, 7);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
@@ -846,18 +844,18 @@ namespace BRADEVAN
             this.ActionType.TabIndex = 11;
             this.ActionType.SelectedValueChanged += new System.EventHandler(this.ActionType_SelectedValueChanged);
             // 
-            // DeviceLabel
+            // ActionTypeLabel
             // 
-            this.tableLayoutPanel1.SetColumnSpan(this.DeviceLabel, 2);
-            this.DeviceLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.DeviceLabel.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.DeviceLabel.Location = new System.Drawing.Point(0, 0);
-            this.DeviceLabel.Margin = new System.Windows.Forms.Padding(0);
-            this.DeviceLabel.Name = "DeviceLabel";
-            this.DeviceLabel.Size = new System.Drawing.Size(213, 16);
-            this.DeviceLabel.TabIndex = 8;
-            this.DeviceLabel.Text = "Type:";
-            this.DeviceLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.tableLayoutPanel1.SetColumnSpan(this.ActionTypeLabel, 2);
+            this.ActionTypeLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ActionTypeLabel.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ActionTypeLabel.Location = new System.Drawing.Point(0, 0);
+            this.ActionTypeLabel.Margin = new System.Windows.Forms.Padding(0);
+            this.ActionTypeLabel.Name = "ActionTypeLabel";
+            this.ActionTypeLabel.Size = new System.Drawing.Size(213, 16);
+            this.ActionTypeLabel.TabIndex = 8;
+            this.ActionTypeLabel.Text = "Type:";
+            this.ActionTypeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // MainDesktop
             // 
