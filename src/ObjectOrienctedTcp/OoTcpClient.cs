@@ -219,8 +219,8 @@ namespace ObjectOrienctedTcp
             try
             {
                 IAsyncResult result = _tcpClient.BeginConnect(address, port, null, null);
-                bool timeout = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(ConnectTimeout));
-                if (!timeout)
+                bool completed = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(ConnectTimeout));
+                if (!completed)
                 {
                     _tcpClient.Close();
                     throw new TimeoutException("Connection Attempt Timed Out");
