@@ -33,7 +33,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void C1_StartsInTheTrayListeningOnTheSavedPort()
+        public void StartsInTheTrayListeningOnTheSavedPort()
         {
             Start();
 
@@ -46,7 +46,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void C2_NewDeviceOpensOptionsWithItSelected()
+        public void NewDeviceOpensOptionsWithItSelected()
         {
             Start();
 
@@ -62,7 +62,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void C2_C9_KnownDeviceGetsItsGridAndFirstPage()
+        public void KnownDeviceGetsItsGridAndFirstPage()
         {
             Start(Phone());
 
@@ -79,7 +79,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void C8_C9_ClosingOptionsSavesAndResendsAndExitSaves()
+        public void ClosingOptionsSavesAndResendsAndExitSaves()
         {
             Start(Phone());
             Pair("Phone");
@@ -104,7 +104,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void C10_PressedTileRunsItsActionsInOrder()
+        public void PressedTileRunsItsActionsInOrder()
         {
             var phone = Phone();
             var pages = phone.Apps[0].Pages;
@@ -132,7 +132,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void C11_PluginsFromThePluginsFolderAreListedAndRun()
+        public void PluginsFromThePluginsFolderAreListedAndRun()
         {
             var folder = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Plugins");
             Directory.CreateDirectory(folder);

@@ -40,7 +40,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void T1_ObjectsGoBothWays()
+        public void ObjectsGoBothWays()
         {
             OoTcpClient connected = null, sender = null;
             _server.ClientConnected += (s, e) => connected = ((OoTcpServer.ClientArgs)e).Client;
@@ -64,7 +64,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void T2_SendAllReachesEveryClient()
+        public void SendAllReachesEveryClient()
         {
             var first = Received(Connect(_port));
             var second = Received(Connect(_port));
@@ -102,7 +102,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void T3_CompressionSettingTravels()
+        public void CompressionSettingTravels()
         {
             var client = new OoTcpClient();
             client.Compression = false;
@@ -140,7 +140,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void T4_SplitAndJoinedObjectsArriveOnceAndWhole()
+        public void SplitAndJoinedObjectsArriveOnceAndWhole()
         {
             var large = new byte[300000];
             new Random(1).NextBytes(large);
@@ -183,7 +183,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void T5_CloseStopAndDisposeRaiseTheirEvents()
+        public void CloseStopAndDisposeRaiseTheirEvents()
         {
             int disconnected = 0, stopped = 0;
             _server.ClientDisconnected += (s, e) => disconnected++;
@@ -214,7 +214,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void T6_ErrorPaths()
+        public void ErrorPaths()
         {
             var client = Connect(_port);
             Assert.Equal("Object Not Serializable", Assert.Throws<Exception>(() => client.Send(this)).Message);

@@ -26,7 +26,7 @@ namespace CALVILOR.Tests
             _options.Show();
         }
 
-        T C<T>(string name)
+        T Field<T>(string name)
         {
             return Get<T>(_options, name);
         }
@@ -40,7 +40,7 @@ namespace CALVILOR.Tests
 
         void Click(int col, int row, MouseButtons button = MouseButtons.Left)
         {
-            var cell = C<TableLayoutPanel>("KeyboardLayout").GetControlFromPosition(col, row);
+            var cell = Field<TableLayoutPanel>("KeyboardLayout").GetControlFromPosition(col, row);
             Call(_options, "ButtonOnClick", cell, new MouseEventArgs(button, 1, 5, 5, 0));
         }
 
@@ -73,43 +73,43 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void C3_DeviceSettings()
+        public void DeviceSettings()
         {
             var refused = Answer(DialogResult.OK, 2);
-            C<TextBox>("ListenPort").Text = "65535";
+            Field<TextBox>("ListenPort").Text = "65535";
             Call(_options, "ListenPort_Leave");
-            C<TextBox>("ListenPort").Text = "0";
+            Field<TextBox>("ListenPort").Text = "0";
             Call(_options, "ListenPort_Leave");
             Assert.Equal(2, refused.Count);
             Assert.Equal(Port, Tray.AppOptions.Single(o => o.Name == "ListenPort").Value);
-            C<TextBox>("ListenPort").Text = "5000";
+            Field<TextBox>("ListenPort").Text = "5000";
             Call(_options, "ListenPort_Leave");
             Assert.Equal(5000, Tray.AppOptions.Single(o => o.Name == "ListenPort").Value);
 
             refused = Answer(DialogResult.OK);
-            C<TextBox>("GridHeight").Text = "six";
+            Field<TextBox>("GridHeight").Text = "six";
             Call(_options, "GridHeight_Leave");
             Assert.Single(refused);
-            C<TextBox>("GridHeight").Text = "6";
+            Field<TextBox>("GridHeight").Text = "6";
             Call(_options, "GridHeight_Leave");
-            C<TextBox>("GridWidth").Text = "2";
+            Field<TextBox>("GridWidth").Text = "2";
             Call(_options, "GridWidth_Leave");
             Assert.Equal(new[] { 6, 2 }, new[] { _device.GridHeight, _device.GridWidth });
-            Assert.Equal("540 x 320", C<Label>("TileSize").Text);
+            Assert.Equal("540 x 320", Field<Label>("TileSize").Text);
 
-            C<ComboBox>("Orientation").SelectedItem = "Landscape";
+            Field<ComboBox>("Orientation").SelectedItem = "Landscape";
             Assert.False(_device.Portrait);
 
             Answer(DialogResult.Yes);
-            C<Button>("RemoveDevice").PerformClick();
+            Field<Button>("RemoveDevice").PerformClick();
             Assert.Empty(Tray.Devices);
             // Its grid and settings go with it
-            Assert.Empty(C<TableLayoutPanel>("KeyboardLayout").Controls);
-            Assert.False(C<TextBox>("GridHeight").Enabled);
+            Assert.Empty(Field<TableLayoutPanel>("KeyboardLayout").Controls);
+            Assert.False(Field<TextBox>("GridHeight").Enabled);
         }
 
         [Fact]
-        public void C4_AddAndDeleteApplications()
+        public void AddAndDeleteApplications()
         {
             OnForm("AddApp", f =>
             {
@@ -117,36 +117,36 @@ namespace CALVILOR.Tests
                 Fill(f, "ProcessTitle", "Notes");
                 Get<Button>(f, "Add").PerformClick();
             });
-            C<Button>("AddApp").PerformClick();
-            var apps = C<ComboBox>("Application");
+            Field<Button>("AddApp").PerformClick();
+            var apps = Field<ComboBox>("Application");
             Assert.Equal(new[] { "Default", "notepad" }, apps.Items.Cast<FullApp>().Select(a => a.ProcessName));
             Assert.Same(App, apps.SelectedItem);
             Assert.Equal("Notes", _device.Apps.Last().ProcessTitle);
 
             apps.SelectedIndex = 0;
             var refused = Answer(DialogResult.OK);
-            C<Button>("DeleteApp").PerformClick();
+            Field<Button>("DeleteApp").PerformClick();
             Assert.Single(refused);
             Assert.Equal(2, _device.Apps.Count);
 
             apps.SelectedIndex = 1;
             Answer(DialogResult.Yes);
-            C<Button>("DeleteApp").PerformClick();
+            Field<Button>("DeleteApp").PerformClick();
             Assert.Same(App, _device.Apps.Single());
             Assert.Same(App, apps.SelectedItem);
-            Assert.Equal(App.Pages, C<ComboBox>("Pages").Items.Cast<FullPage>());
+            Assert.Equal(App.Pages, Field<ComboBox>("Pages").Items.Cast<FullPage>());
         }
 
         [Fact]
-        public void C5_Pages()
+        public void Pages()
         {
-            var pages = C<ComboBox>("Pages");
+            var pages = Field<ComboBox>("Pages");
             OnForm("AddPag", f =>
             {
                 Fill(f, "PageName", "Extra");
                 Get<Button>(f, "Save").PerformClick();
             });
-            C<Button>("AddPage").PerformClick();
+            Field<Button>("AddPage").PerformClick();
             Assert.Equal(3, Page("Extra").PageOrder);
 
             pages.SelectedItem = Page("Extra");
@@ -156,22 +156,22 @@ namespace CALVILOR.Tests
                 Fill(f, "PageName", "Third");
                 Get<Button>(f, "Save").PerformClick();
             });
-            C<Button>("RenamePage").PerformClick();
+            Field<Button>("RenamePage").PerformClick();
             Assert.Equal(3, Page("Third").PageOrder);
 
-            C<Button>("MovePageUp").PerformClick();
+            Field<Button>("MovePageUp").PerformClick();
             Assert.Equal(new[] { "1: Main", "2: Third", "3: Second" }, pages.Items.Cast<object>().Select(p => p.ToString()));
             pages.SelectedItem = Page("Main");
-            C<Button>("MovePageUp").PerformClick();
-            C<Button>("MovePageDown").PerformClick();
+            Field<Button>("MovePageUp").PerformClick();
+            Field<Button>("MovePageDown").PerformClick();
             Assert.Equal(new[] { "1: Third", "2: Main", "3: Second" }, pages.Items.Cast<object>().Select(p => p.ToString()));
             pages.SelectedItem = Page("Second");
-            C<Button>("MovePageDown").PerformClick();
+            Field<Button>("MovePageDown").PerformClick();
             Assert.Equal(3, Page("Second").PageOrder);
 
             pages.SelectedItem = Page("Main");
-            C<Button>("CopyPage").PerformClick();
-            C<Button>("PastePage").PerformClick();
+            Field<Button>("CopyPage").PerformClick();
+            Field<Button>("PastePage").PerformClick();
             var copy = Page("Copy Of Main");
             Assert.Equal(4, copy.PageOrder);
             Assert.Equal("Go", copy.Tiles.Single().Name);
@@ -181,16 +181,16 @@ namespace CALVILOR.Tests
             foreach (var name in new[] { "Copy Of Main", "Second", "Third" })
             {
                 pages.SelectedItem = Page(name);
-                C<Button>("DeletePage").PerformClick();
+                Field<Button>("DeletePage").PerformClick();
             }
             var refused = Answer(DialogResult.OK);
-            C<Button>("DeletePage").PerformClick();
+            Field<Button>("DeletePage").PerformClick();
             Assert.Single(refused);
             Assert.Equal("Main", App.Pages.Single().PageName);
         }
 
         [Fact]
-        public void C6_Tiles()
+        public void Tiles()
         {
             var tiles = Page("Main").Tiles;
             OnForm("EditTile", f =>
@@ -281,7 +281,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void C7_EachActionTypeBuildsItsItem()
+        public void EachActionTypeBuildsItsItem()
         {
             foreach (var type in new[] { "KeyPress", "KeyDown", "KeyUp" })
             {
@@ -316,7 +316,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void C7_AddActionRefusesWhatIsMissing()
+        public void AddActionRefusesWhatIsMissing()
         {
             var cases = new Action<Form>[]
             {
@@ -345,7 +345,7 @@ namespace CALVILOR.Tests
         }
 
         [Fact]
-        public void C12_PageCopy()
+        public void PageCopy()
         {
             var main = Page("Main");
             main.Tiles[0].Macro.Add(new MacroItem { Type = MacroType.Sleep });
